@@ -7,6 +7,12 @@ using System.Threading;
 namespace K40Geiger
 {
 	/// <summary>
+	/// Receives each reply read on the reader thread: the result code of ReadResponse, 1 for
+	/// success or 0 otherwise, and the data.
+	/// </summary>
+	public delegate void CallBack(int err, int kind, string data);
+
+	/// <summary>
 	/// Serial port preset for a device that sends lines framed by 0x02 and 0x03 and ending in CR
 	/// LF.
 	/// </summary>

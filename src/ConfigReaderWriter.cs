@@ -64,6 +64,11 @@ namespace K40Geiger
 		public string GetConfig(string cfgKey)
 		{
 			string value = "";
+			// The empty document left by a failed load has no appSettings, and so no keys.
+			if(xmlDoc.SelectSingleNode("/configuration/appSettings") == null)
+			{
+				return value;
+			}
 			// Every matching entry is visited, so with duplicate keys the last one wins; a missing
 			// key yields "".
 			foreach(XmlNode node in xmlDoc.SelectSingleNode("/configuration/appSettings"))

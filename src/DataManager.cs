@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Windows.Forms;
 
 namespace K40Geiger
 {
@@ -44,6 +45,27 @@ namespace K40Geiger
 			get{
 				return instance;
 			}
+		}
+
+		/// <summary>
+		/// Loads the settings file again; when it can't be read, the user is told and false is
+		/// returned.
+		/// </summary>
+		public bool Initialize(){
+			if(! CRW.InitConfigXml()){
+				MessageBox.Show("設定ファイル K40BQ.exe.config を読み込めません。", "K40BQ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return false;
+			}
+			return true;
+		}
+
+		/// <summary>
+		/// Writes the port settings back into the settings file.
+		/// </summary>
+		public void Close(){
+			CRW.SetConfig("COM_PORT", _com);
+			CRW.SetConfig("COM_USE", _com_use ? "1" : "0");
+			CRW.SaveConfigXml();
 		}
 
 		public string ComPort{
