@@ -1,6 +1,7 @@
 // Stand-in for the ComponentOne C1FlexGrid grid control, which no package registry serves.
 // Written from the calls in this project's forms, on top of DataGridView: row 0 is the header
 // row, so grid row r is DataGridView row r - 1.
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace C1.Win.C1FlexGrid
@@ -84,6 +85,28 @@ namespace C1.Win.C1FlexGrid
 		public int Row
 		{
 			get { return CurrentCellAddress.Y + 1; }
+		}
+
+		/// <summary>
+		/// Draws a data cell's text itself: Mono's grid leaves out text that is taller than the row,
+		/// as with DefaultSize 16.
+		/// </summary>
+		protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
+		{
+			base.OnCellPainting(e);
+			if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && !e.Handled)
+			{
+				bool selected = (e.State & DataGridViewElementStates.Selected) != 0;
+				e.Paint(e.CellBounds, DataGridViewPaintParts.Background | DataGridViewPaintParts.Border);
+				if (selected)
+				{
+					e.Graphics.FillRectangle(SystemBrushes.Highlight, e.CellBounds.X, e.CellBounds.Y, e.CellBounds.Width - 1, e.CellBounds.Height - 1);
+				}
+				TextRenderer.DrawText(e.Graphics, e.FormattedValue as string, e.CellStyle.Font, e.CellBounds,
+					selected ? SystemColors.HighlightText : e.CellStyle.ForeColor,
+					TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+				e.Handled = true;
+			}
 		}
 
 		/// <summary>A cell's value as it was set; row 0 gives the column's caption.</summary>
