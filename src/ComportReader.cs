@@ -95,9 +95,12 @@ namespace K40Geiger
 
 		public void ReadStart(){
 			Open();
+			_threadRead = new Thread(new ThreadStart(ReadComOnThread));
+			_threadRead.Start();
 		}
 
 		public void ReadStop(){
+			_shouldStop = true;
 		}
 
 		private void ReadComOnThread()

@@ -10,20 +10,10 @@ namespace K40Geiger.Tests
 	/// <summary>Food search through the main window (job 2).</summary>
 	public class SearchTests
 	{
-		/// <summary>Types the name, chooses the group and clicks 検索; returns the message boxes shown.</summary>
-		static System.Collections.Generic.List<string> Search(MainFrm form, string name, int group, out C1FlexGrid grid)
-		{
-			Ui.Find<TextBox>(form, "textBox_Name").Text = name;
-			Ui.Find<ComboBox>(form, "combo_Group").SelectedIndex = group;
-			grid = Ui.Find<C1FlexGrid>(form, "fg_K40");
-			return Ui.Answering(Ui.Find<Button>(form, "btn_Serch").PerformClick);
-		}
-
 		static C1FlexGrid Search(MainFrm form, string name, int group)
 		{
-			C1FlexGrid grid;
-			Assert.Empty(Search(form, name, group, out grid));
-			return grid;
+			Assert.Empty(Ui.Search(form, name, group));
+			return Ui.Find<C1FlexGrid>(form, "fg_K40");
 		}
 
 		static string Names(C1FlexGrid grid)
@@ -100,8 +90,7 @@ namespace K40Geiger.Tests
 			{
 				using (MainFrm form = Ui.OpenMain())
 				{
-					C1FlexGrid grid;
-					var texts = Search(form, "", 0, out grid);
+					var texts = Ui.Search(form, "", 0);
 					Assert.Contains("カリウム含有量テーブル", Assert.Single(texts));
 				}
 			}

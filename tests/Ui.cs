@@ -74,6 +74,14 @@ namespace K40Geiger.Tests
 			return true;
 		}
 
+		/// <summary>Types the name, chooses the group and clicks 検索; returns the message boxes shown.</summary>
+		public static List<string> Search(MainFrm form, string name, int group)
+		{
+			Find<TextBox>(form, "textBox_Name").Text = name;
+			Find<ComboBox>(form, "combo_Group").SelectedIndex = group;
+			return Answering(Find<Button>(form, "btn_Serch").PerformClick);
+		}
+
 		public static MainFrm OpenMain()
 		{
 			MainFrm form = new MainFrm();
