@@ -57,6 +57,15 @@ namespace K40Geiger.Tests
 			return (ToolStripMenuItem)Ui.Menu(form, "リアルタイム通信ToolStripMenuItem");
 		}
 
+		/// <summary>No readings request reaches the device for longer than one polling period.</summary>
+		static void AssertNoMorePolls(Device device)
+		{
+			Ui.WaitFor(() => false, 0.5);
+			int polls = device.Count("<- D");
+			Ui.WaitFor(() => false, 2.5);
+			Assert.Equal(polls, device.Count("<- D"));
+		}
+
 		[Fact]
 		public void RealTimeReadingsReachTheStatusBarUntilStopped()
 		{
@@ -71,9 +80,7 @@ namespace K40Geiger.Tests
 
 				RealTime(form).PerformClick();
 				Assert.False(RealTime(form).Checked);
-				int polls = device.Count("<- D");
-				Ui.WaitFor(() => false, 2.5);
-				Assert.Equal(polls, device.Count("<- D"));
+				AssertNoMorePolls(device);
 			}
 		}
 
@@ -86,9 +93,7 @@ namespace K40Geiger.Tests
 				ToolStripItem error = Ui.Status(form, "toolStripStatusLabel_Error");
 				RealTime(form).PerformClick();
 				Assert.True(Ui.WaitFor(() => error.Text == "通信異常（タイムアウト）", 8));
-				int polls = device.Count("<- D");
-				Ui.WaitFor(() => false, 2.5);
-				Assert.Equal(polls, device.Count("<- D"));
+				AssertNoMorePolls(device);
 
 				RealTime(form).PerformClick();
 				Assert.False(RealTime(form).Checked);

@@ -24,7 +24,10 @@ namespace K40Geiger.Tests
 				Assert.True(Ui.Menu(form, "リアルタイム通信ToolStripMenuItem").Available);
 
 				ToolStripItem clock = Ui.Status(form, "toolStripStatusLabel_Time");
-				Assert.True(Ui.WaitFor(() => clock.Text == DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss"), 3));
+				Assert.True(Ui.WaitFor(() => clock.Text != "2012/07/25 22:24:56", 3));
+				string first = clock.Text;
+				Assert.InRange((DateTime.Now - DateTime.ParseExact(first, "yyyy/MM/dd HH:mm:ss", null)).TotalSeconds, 0, 3);
+				Assert.True(Ui.WaitFor(() => clock.Text != first, 2));
 			}
 		}
 
