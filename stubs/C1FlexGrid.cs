@@ -39,7 +39,6 @@ namespace C1.Win.C1FlexGrid
 		/// <summary>The height of a row in pixels.</summary>
 		public int DefaultSize
 		{
-			get { return _grid.RowTemplate.Height; }
 			set { _grid.RowTemplate.Height = value; }
 		}
 	}
