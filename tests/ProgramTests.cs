@@ -38,7 +38,8 @@ namespace K40Geiger.Tests
 			try
 			{
 				bool ok = true;
-				var texts = Ui.Answering(() => ok = dm.Initialize());
+				// As at a first start with no settings file: the constructor runs, then Initialize.
+				var texts = Ui.Answering(() => ok = ((DataManager)Activator.CreateInstance(typeof(DataManager), true)).Initialize());
 				Assert.False(ok);
 				Assert.Contains("K40BQ.exe.config", Assert.Single(texts));
 			}
