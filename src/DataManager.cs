@@ -96,8 +96,7 @@ namespace K40Geiger
 				// an empty or partial list.
 				if(t.Rows.Count > 0 ){
 					for(int i=0; i<t.Rows.Count; i++){
-						string s=ConvertEx.ToString(t.Rows[i]["食品群"]);
-						arList.Add(s);
+						arList.Add(ConvertEx.ToString(t.Rows[i]["食品群"]));
 					}
 				}
 			}

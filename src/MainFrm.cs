@@ -78,8 +78,7 @@ namespace K40Geiger {
             // condition.
             combo_Group.Items.Add("指定なし");
             for (int i = 0; i < list.Count; i++) {
-                string str = (string)list[i];
-                combo_Group.Items.Add(str);
+                combo_Group.Items.Add(list[i]);
             }
             toolStripStatusLabel_Cpm.Text = "";
             toolStripStatusLabel_Msv.Text = "";
@@ -171,8 +170,7 @@ namespace K40Geiger {
                     button_K40.Visible = false;
                 }
             } catch (Exception ex) {
-                string str = ex.ToString();
-                MessageBox.Show(str, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(ex.ToString(), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -265,15 +263,12 @@ namespace K40Geiger {
                 return;
             }
 
-            double ValueOfRadiaion = _new_data.Msv;
             // Three decimals, so 0.0654 is shown as 0.065.
-            toolStripStatusLabel_Msv.Text = ValueOfRadiaion.ToString("N3");
+            toolStripStatusLabel_Msv.Text = _new_data.Msv.ToString("N3");
 
-            int count = _new_data.Cpm;
-            toolStripStatusLabel_Cpm.Text = count.ToString();
+            toolStripStatusLabel_Cpm.Text = _new_data.Cpm.ToString();
 
-            double temp = _new_data.Templ;
-            toolStripStatusLabel_Temp.Text = temp.ToString("N1");
+            toolStripStatusLabel_Temp.Text = _new_data.Templ.ToString("N1");
 
             toolStripStatusLabel_Error.Text = "";
         }
@@ -325,15 +320,13 @@ namespace K40Geiger {
                                 // Setting the error flag stops further polling until real-time
                                 // communication is toggled off.
                                 _com_error = true;
-                                str = "TimeOut";
-                                this.Invoke(dspDelegate, new object[] { str });
+                                this.Invoke(dspDelegate, new object[] { "TimeOut" });
                             }
                         } catch (Exception ex) {
                             ex.ToString();
                             _com_error = true;
                             // エラー時
-                            string str = "TimeOut";
-                            this.Invoke(dspDelegate, new object[] { str });
+                            this.Invoke(dspDelegate, new object[] { "TimeOut" });
                         }
                     }
                 }
