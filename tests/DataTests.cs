@@ -7,7 +7,7 @@ using Xunit;
 
 namespace K40Geiger.Tests
 {
-	/// <summary>Food search through the main window (job 2).</summary>
+	/// <summary>Food search through the main window.</summary>
 	public class SearchTests
 	{
 		static C1FlexGrid Search(MainFrm form, string name, int group)
@@ -102,7 +102,7 @@ namespace K40Geiger.Tests
 		}
 	}
 
-	/// <summary>DataManager's queries and the settings file (job 8).</summary>
+	/// <summary>DataManager's queries and the settings file.</summary>
 	public class DataLayerTests
 	{
 		const string BqOf = "select ベクレル値 from カリウム含有量テーブル where 番号 = ";

@@ -42,7 +42,7 @@ namespace K40Geiger.Tests
 		}
 	}
 
-	/// <summary>Real-time measurement, K-40 send and the reader thread (jobs 3, 4 and 9).</summary>
+	/// <summary>Real-time measurement, K-40 send and the reader thread.</summary>
 	public class DeviceTests
 	{
 		static MainFrm OpenMainOn(string port)

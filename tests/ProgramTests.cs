@@ -7,7 +7,7 @@ using Xunit;
 
 namespace K40Geiger.Tests
 {
-	/// <summary>Start, properties, version information and exit (jobs 1, 5, 6 and 7).</summary>
+	/// <summary>Start, properties, version information and exit.</summary>
 	public class ProgramTests
 	{
 		[Fact]
