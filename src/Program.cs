@@ -16,8 +16,7 @@ namespace K40Geiger {
                 return;
             }
 
-            Form mainForm = new MainFrm();
-            System.Windows.Forms.Application.Run(mainForm);
+            System.Windows.Forms.Application.Run(new MainFrm());
 
             // Runs only after the message loop ends, that is, once the main form has closed.
             DataManager.Instance.Close();
