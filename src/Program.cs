@@ -16,7 +16,7 @@ namespace K40Geiger {
                 return;
             }
 
-            System.Windows.Forms.Application.Run(new MainFrm());
+            Application.Run(new MainFrm());
 
             // Runs only after the message loop ends, that is, once the main form has closed.
             DataManager.Instance.Close();
